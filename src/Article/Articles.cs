@@ -1,0 +1,12 @@
+using System;
+
+namespace QuaviNia.XTime.CMS.Article;
+
+public class Articles
+{
+    public Guid Id { get; set; }
+
+    public string Title { get; set; }
+
+    public string Content { get; set; }
+}

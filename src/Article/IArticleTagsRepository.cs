@@ -1,0 +1,8 @@
+using Volo.Abp.Domain.Repositories;
+
+namespace QuaviNia.XTime.CMS.Article
+{
+    public interface IArticleTagsRepository : IRepository<ArticleTags>
+    {
+    }
+}

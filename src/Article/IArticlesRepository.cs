@@ -1,0 +1,9 @@
+using System;
+using Volo.Abp.Domain.Repositories;
+
+namespace QuaviNia.XTime.CMS.Article
+{
+    public interface IArticlesRepository : IRepository<Articles, Guid>
+    {
+    }
+}
