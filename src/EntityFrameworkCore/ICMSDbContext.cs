@@ -13,13 +13,13 @@ namespace QuaviNia.XTime.CMS.EntityFrameworkCore;
 [ConnectionStringName("CMS")]
 public interface ICMSDbContext : IEfCoreDbContext
 {
-     DbSet < Articles > Articles { get; set; }
-    
-     DbSet < ArticleInfos > ArticleInfos { get; set; }
-    
-     DbSet < ArticleTags > ArticleTags { get; set; }
-    
-     DbSet < ArticleCategories > ArticleCategories { get; set; }
-    
-     DbSet < ArticleActions > ArticleActions { get; set; }
-    }
+    DbSet<Articles> Articles { get; set; }
+
+    DbSet<ArticleInfos> ArticleInfos { get; set; }
+
+    DbSet<ArticleTags> ArticleTags { get; set; }
+
+    DbSet<ArticleCategories> ArticleCategories { get; set; }
+
+    DbSet<ArticleActions> ArticleActions { get; set; }
+}
