@@ -19,8 +19,7 @@ namespace QuaviNia.XTime.CMS.User
                 return queryable;
             }
 
-            return queryable
-                ;
+            return queryable;
         }
     }
 }
